@@ -23,7 +23,7 @@ namespace MyBinaryModule {
             base.ProcessRecord();
             WriteVerbose("Validating Email Address: " + EmailAddress);
             WriteDebug("Validating Email Address: " + EmailAddress);
-            Regex rx = new Regex(@"(\w+@[a-zA-Z_-]+?\.[a-zA-Z_-]{2,6})");
+            Regex rx = new Regex(@"^([\w.+'-]+@([a-zA-Z0-9_-]+?\.)+[a-zA-Z_-]{2,})\z");
             WriteObject(rx.IsMatch(EmailAddress));
         }
     }

@@ -22,8 +22,8 @@ public class CmdletTests
     [Fact]
     public void ValidateEmailAddress()
     {
-        Assert.Equal(new[] { "True", "False", "False" },
-            Output("'someone@example.com', 'no-at-sign', '' | Validate-EmailAddress"));
+        Assert.Equal(new[] { "True", "False", "False", "False", "True" },
+            Output("'someone@example.com', 'no-at-sign', '', 'x someone@example.com y', 'a@1and1.com' | Validate-EmailAddress"));
         Assert.Equal(new[] { "True", "False" }, Output("[pscustomobject]@{ EmailAddress = 'a.b@mail.org' }, "
             + "[pscustomobject]@{ EmailAddress = 'no-at-sign'; Name = 'a.b@mail.org' } | Validate-EmailAddress"));
         using var ps = Run("Validate-EmailAddress someone@example.com -Verbose");
