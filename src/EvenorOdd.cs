@@ -21,12 +21,10 @@ namespace MyBinaryModule
         protected override void ProcessRecord()
         {
             base.ProcessRecord();
-            int check;
-                       
+
             foreach (int i in Numbers)
             {
-                check = i % 2;
-                if (check == 0)
+                if (i % 2 == 0)
                     WriteObject(i.ToString() + " is even");
                 else
                     WriteObject(i.ToString() + " is odd");
